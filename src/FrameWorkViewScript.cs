@@ -164,6 +164,7 @@ public class FrameWorkViewScript : ComponentViewer, PlayerPropertyUpdater {
 
                 FunctionNotify func = item.GetComponent<FunctionNotify>();
                 func.FunctionId = naviItem.FunctionId;
+                item.Notify = func;
 
                 // GetLabelWidth returns half the background width, so l * 2 makes the click area
                 // as wide as the tab.
@@ -280,12 +281,12 @@ public class FrameWorkViewScript : ComponentViewer, PlayerPropertyUpdater {
             }
             else
             {
-                if (fightCapaCity != fc)
+                if (fc != 0)
                 {
-                    HasChangeFightCapaCityNum = fc - fightCapaCity;
+                    HasChangeFightCapaCityNum = fc;
                 }              
             }
-            fightCapaCity = fc;
+            fightCapaCity = Convert.ToInt32(value);
         }
     }
 

@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using com.think.data.prefab;
 using com.think.data.skill;
+using com.think.messages;
 public class SkillEffectCreator : MonoBehaviour
 {
 		public FightQueueScript FightQueue{get;set;}

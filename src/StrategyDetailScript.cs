@@ -51,7 +51,7 @@ public class StrategyDetailScript : SceneViewer {
 			
 			int index=0;
 			
-			foreach(byte key in value.SubjoinAttributeMap.Keys){
+			foreach(byte key in value.UpgradeSubjoinAttributeMap.Keys){
 			
 				temString+=GameCache.PropertiesNameMapping[key]+(value.UpgradeSubjoinAttributeMap[key]>0?"+":string.Empty)+value.UpgradeSubjoinAttributeMap[key];
 			

@@ -40,7 +40,7 @@ public class StrategyListScript : ComponentViewer, PlayerPropertyUpdater
 
     private void Start()
     {
-        PlayerManager.instance.Regist(Property.strategy, this, true);
+        PlayerManager.instance.Regist(Property.fight_capacity, this, true);
     }
 
     /// <summary>
@@ -48,6 +48,7 @@ public class StrategyListScript : ComponentViewer, PlayerPropertyUpdater
     /// </summary>
     public void SendStrategyList()
     {
+        RequestFactory.SendPlayerStrategyRequest(0, 0, 0);
     }
 
     private void OnDestroy()
@@ -68,9 +69,61 @@ public class StrategyListScript : ComponentViewer, PlayerPropertyUpdater
         }
     }
 
-    public PlayerStrategyListResponse StrategyListResponse { set {} }
+    /// <summary>
+    /// One page per strategy, in list order. The first list shows the page of the current strategy
+    /// without moving.
+    /// </summary>
+    public PlayerStrategyListResponse StrategyListResponse
+    {
+        set
+        {
+            if (listStrategy == null)
+            {
+                listStrategy = new List<StrategyInfoScript>();
+            }
+            foreach (StrategyInfoScript si in listStrategy)
+            {
+                DestroyImmediate(si.gameObject);
+            }
+            listStrategy.Clear();
+            foreach (PlayerStrategyResponse ps in value.ListStrategy)
+            {
+                AddStrategy(ps);
+            }
+            gridStragegy.Reposition();
+            if (isInit)
+            {
+                isInit = false;
+                int page = listStrategy.FindIndex(si => si.Response.Strategy_id == GameCache.playerStrategy.Strategy_id);
+                switchPage(page < 0 ? 0 : page, false);
+            }
+        }
+    }
 
-    public PlayerStrategyResponse StrategyResponse { set { } }
+    /// <summary>
+    /// Refreshes the page of this strategy, or adds a page for a new one and marks it new.
+    /// </summary>
+    public PlayerStrategyResponse StrategyResponse
+    {
+        set
+        {
+            if (listStrategy == null)
+            {
+                listStrategy = new List<StrategyInfoScript>();
+            }
+            StrategyInfoScript page = listStrategy.Find(si => si.Response.Strategy_id == value.Strategy_id);
+            if (page != null)
+            {
+                page.Response = value;
+            }
+            else
+            {
+                AddStrategy(value);
+                gridStragegy.Reposition();
+                isAddNewJ = true;
+            }
+        }
+    }
 
     /// <summary>
     /// The page index is the list count before adding, so pages number 0, 1, 2 in insertion order

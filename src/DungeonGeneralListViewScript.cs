@@ -1,0 +1,7 @@
+/// <summary>
+/// The hero levels' generals (scene 60022).
+/// </summary>
+public class DungeonGeneralListViewScript : SceneViewer
+{
+    public StrategyListScript strategyList;
+}

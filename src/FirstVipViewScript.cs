@@ -1,0 +1,6 @@
+/// <summary>
+/// The first recharge screen.
+/// </summary>
+public class FirstVipViewScript : SceneViewer
+{
+}

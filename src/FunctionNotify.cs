@@ -1,0 +1,46 @@
+using UnityEngine;
+
+/// <summary>
+/// The notice on a function's button: a highlight shown for a while when its state is set, and
+/// closed when the function is used.
+/// </summary>
+public class FunctionNotify : MonoBehaviour
+{
+    public GameObject highLight;
+
+    float closeTime = -1f;
+
+    public int FunctionId { get; set; }
+
+    public byte State { get; private set; }
+
+    public void SetState(byte state, float seconds)
+    {
+        State = state;
+        closeTime = Time.time + seconds;
+        Utils.SetActive(highLight, state != (byte)FunctionStatus.Normal);
+    }
+
+    public void CloseHightLight()
+    {
+        Utils.SetActive(highLight, false);
+    }
+
+    /// <summary>
+    /// The function was used: its notice ends.
+    /// </summary>
+    public void CallbackNotify()
+    {
+        State = (byte)FunctionStatus.Normal;
+        CloseHightLight();
+    }
+
+    void Update()
+    {
+        if (closeTime >= 0f && Time.time >= closeTime)
+        {
+            closeTime = -1f;
+            CloseHightLight();
+        }
+    }
+}

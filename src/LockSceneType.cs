@@ -1,0 +1,7 @@
+/// <summary>
+/// What a locked scene waits for (the Style of a LockSceneItem).
+/// </summary>
+public enum LockSceneType
+{
+    NetData = 0,
+}

@@ -1,0 +1,31 @@
+/// <summary>
+/// Scene ids by name. Where a screen is also opened by its number, the value is that number.
+/// </summary>
+public enum SceneID
+{
+    DUNGEON = 50104,
+    BOSS_FIGHT = 50112,
+    GENERAL_RECRUIT = 60017,
+    UPGRADE_XILIAN_ALL = 60021,
+    SIGN_IN = 60045,
+    EVERYDAY_TOP_MALL = 60075,
+    FIRST_RECHARGE = 60076,
+    MONTH_GENERAL_ATTR_OPEN = 60078,
+    TURNTABLE_AWARD = 60096,
+    EXIT_GAME = 60119,
+    DAILY_ACTIVITY = 60120,
+    AutoFight = 60217,
+    KING_SIGN = 60700,
+    KING_WAR = 60701,
+    KING_INFO = 60702,
+    KING_CHAMPION = 60703,
+    KING_HISTORY = 60704,
+    KING_FIGHT_LOG = 60705,
+    KING_BET = 60706,
+    COUNTRY_FIGHT_TASK = 60901,
+    COUNTRY_FIGHT_SENIOR_OFFICER = 60902,
+    COUNTRY_FIGHT_POINT_INSIDE = 60903,
+    COUNTRY_FIGHT_WAR = 60904,
+    COUNTRY_FIGHT_TOP = 60905,
+    COUNTRY_FIGHT_SKILL = 60907,
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The serial number screen (scene 60206).
+/// </summary>
+public class SerialNumberViewScript : SceneViewer
+{
+    public int type;
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The daily top mall.
+/// </summary>
+public class VipViewScript : SceneViewer
+{
+}
