@@ -39,6 +39,9 @@ public abstract class GameTest : IDisposable
     public void Dispose()
     {
         SocketClient.instance.Disconnect();
+        while (QueueCache.instance.dequeue() != null)
+        {
+        }
         if (server != null)
         {
             server.Dispose();

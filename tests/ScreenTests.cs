@@ -142,7 +142,7 @@ public class ScreenTests : GameTest
         screen.StarList = bag;
         GeneralStarItem[] items = screen.starPackage.gridStar.GetComponentsInChildren<GeneralStarItem>();
         Assert.Equal(new[] { 1, 3 }, items.Select(i => i.StarDetail.Star_lvl));
-        Assert.True(items[1].transform.localPosition.y < items[0].transform.localPosition.y);
+        Assert.True(items[1].transform.localPosition.y > items[0].transform.localPosition.y);
         Assert.Equal("2", items[1].labelNum.text);
         Assert.False(items[0].labelNum.gameObject.activeSelf);
 
@@ -293,7 +293,7 @@ public class ScreenTests : GameTest
         Assert.Equal(new[] { "军策", "知识" }, topics.Select(t => t.labelTitle.text));
 
         Host.Click(topics[1]);
-        Assert.Equal("升级需要消耗知识。", screen.mLblContent.text);
+        Assert.Equal("升级军策需要消耗知识。", screen.mLblContent.text);
         Assert.False(screen.mStrategyList.activeSelf);
         Host.Click(screen.mBtnList.transform);
         Assert.True(screen.mStrategyList.activeSelf);

@@ -44,6 +44,8 @@ static class Screens
     public static void Register()
     {
         Ranking.Register();
+        Host.Prefab<LoginViewScript>("Prefabs/Scenes/Login", (screen, root) => { });
+        Host.Prefab<PlayerViewer>("Prefabs/Scenes/Player", (screen, root) => { });
         Host.Prefab<StrategyViewScript>("Prefabs/Scenes/Strategy", (screen, root) =>
         {
             Frame(root);
@@ -71,6 +73,7 @@ static class Screens
         });
         Host.Prefab<NormalLevelView>("Prefabs/Scenes/NormalLevel", (screen, root) =>
         {
+            Frame(root);
             StrategyListScript list = screen.strategyList = Host.Add<StrategyListScript>(root, "Strategies");
             list.panelDrag = Host.Add<UIPanel>(list.gameObject, "Panel");
             list.gridStragegy = Host.Add<UIGrid>(list.panelDrag.gameObject, "Grid");
