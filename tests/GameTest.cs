@@ -26,7 +26,7 @@ public abstract class GameTest : IDisposable
         boot.SetActive(false);
         boot.AddComponent<GameStartScript>().uiRoot = new GameObject("UI Root").transform;
         boot.SetActive(true);
-        Host.Frames(1);
+        Assert.True(Host.FramesUntil(() => server.Connections > 0, 5000));
     }
 
     protected RequestWrapper Request(int type)
