@@ -97,7 +97,7 @@ public class ResponseTests : GameTest
         using (GameServer.GameServer game = new GameServer.GameServer(0))
         {
             ServerResponse sr = new ServerResponse();
-            sr.Remote_host = "127.0.0.1";
+            sr.Remote_host = GameInfo.instance.Host;
             sr.Remote_port = game.Port;
             server.Push(2, sr);
             LoginResponse lr = new LoginResponse();

@@ -74,6 +74,12 @@ public class RulesTests : GameTest
         Assert.True(screen);
         Assert.Equal(0, GameCache.SceneNavipaneIndexs[60049]);
         Assert.Null(SceneManager.Instance.getSceneViewer(60006));
+
+        SceneManager.Instance.defaultSceneId = 60006;
+        Host.Click(frame.GetComponentsInChildren<UIButtonEventScript>().First(b => b.functionName == "OnRevert"));
+        Host.Frames(1);
+        Assert.False(screen);
+        Assert.NotNull(SceneManager.Instance.getSceneViewer(60006));
     }
 
     [Fact]
