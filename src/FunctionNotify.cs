@@ -12,11 +12,8 @@ public class FunctionNotify : MonoBehaviour
 
     public int FunctionId { get; set; }
 
-    public byte State { get; private set; }
-
     public void SetState(byte state, float seconds)
     {
-        State = state;
         closeTime = Time.time + seconds;
         Utils.SetActive(highLight, state != (byte)FunctionStatus.Normal);
     }
@@ -31,7 +28,6 @@ public class FunctionNotify : MonoBehaviour
     /// </summary>
     public void CallbackNotify()
     {
-        State = (byte)FunctionStatus.Normal;
         CloseHightLight();
     }
 
