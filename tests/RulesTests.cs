@@ -76,7 +76,7 @@ public class RulesTests : GameTest
         Assert.Null(SceneManager.Instance.getSceneViewer(60006));
 
         SceneManager.Instance.defaultSceneId = 60006;
-        Host.Click(frame.GetComponentsInChildren<UIButtonEventScript>().First(b => b.functionName == "OnRevert"));
+        Host.Click(ScreenTests.Find<UIButtonEventScript>(frame, "OnRevert0"));
         Host.Frames(1);
         Assert.False(screen);
         Assert.NotNull(SceneManager.Instance.getSceneViewer(60006));
@@ -203,16 +203,9 @@ public class RulesTests : GameTest
     [Fact]
     public void SkillEffectKeepPicksWhereItLands()
     {
-        GameObject fight = new GameObject("Fight");
-        SkillEffectCreator creator = fight.AddComponent<SkillEffectCreator>();
-        creator.FightQueue = fight.AddComponent<FightQueueScript>();
-        Transform[] enemies = Host.Many<Transform>(Host.Go("Enemies", fight), "Slot", 6);
-        Transform[] mine = Host.Many<Transform>(Host.Go("Mine", fight), "Slot", 6);
-        for (int i = 0; i < 6; i++)
-        {
-            enemies[i].localPosition = new Vector3(i, 0, 0);
-            mine[i].localPosition = new Vector3(i, 1, 0);
-        }
+        Transform[] enemies, mine;
+        SkillEffectCreator creator = Screens.Fight(1f, out enemies, out mine);
+        GameObject fight = creator.gameObject;
         FightSoliderScript target = Host.Add<FightSoliderScript>(Host.Go("Line", fight), "Target");
         FightSoliderScript other = Host.Add<FightSoliderScript>(fight, "Other");
         target.isEnemy = true;

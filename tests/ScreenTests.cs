@@ -51,7 +51,7 @@ public class ScreenTests : GameTest
         return star;
     }
 
-    static T Find<T>(Component root, string name) where T : Component
+    public static T Find<T>(Component root, string name) where T : Component
     {
         return root.GetComponentsInChildren<T>(true).First(c => c.name == name);
     }
@@ -319,15 +319,10 @@ public class ScreenTests : GameTest
     [Fact]
     public void SkillEffectLandsOnItsSlotAtTheQueuesSpeed()
     {
-        GameObject fight = new GameObject("Fight");
-        SkillEffectCreator creator = fight.AddComponent<SkillEffectCreator>();
-        creator.FightQueue = fight.AddComponent<FightQueueScript>();
-        creator.FightQueue.speedRate = 2f;
-        Transform[] enemies = Host.Many<Transform>(Host.Go("Enemies", fight), "Slot", 6);
-        Transform[] mine = Host.Many<Transform>(Host.Go("Mine", fight), "Slot", 6);
-        enemies[4].localPosition = new Vector3(4, 0, 0);
-        FightSoliderScript attacker = Host.Add<FightSoliderScript>(fight, "Attacker");
-        FightSoliderScript target = Host.Add<FightSoliderScript>(fight, "Target");
+        Transform[] enemies, mine;
+        SkillEffectCreator creator = Screens.Fight(2f, out enemies, out mine);
+        FightSoliderScript attacker = Host.Add<FightSoliderScript>(creator.gameObject, "Attacker");
+        FightSoliderScript target = Host.Add<FightSoliderScript>(creator.gameObject, "Target");
         target.isEnemy = true;
         FightActionResponse action = new FightActionResponse();
         action.SkillID = 301;

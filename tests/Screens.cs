@@ -36,9 +36,33 @@ static class Screens
     public static StrategyInfoScript Strategy(GameObject parent, string name)
     {
         StrategyInfoScript si = Host.Add<StrategyInfoScript>(parent, name);
-        si.labelName = Host.Add<UILabel>(si.gameObject, "Name");
-        si.labelLevel = Host.Add<UILabel>(si.gameObject, "Level");
+        StrategyLabels(si, si.gameObject);
         return si;
+    }
+
+    static void StrategyLabels(StrategyInfoScript si, GameObject go)
+    {
+        si.labelName = Host.Add<UILabel>(go, "Name");
+        si.labelLevel = Host.Add<UILabel>(go, "Level");
+    }
+
+    /// <summary>
+    /// A fight: the effect creator on its queue, and six slots on each side, slot i at x = i.
+    /// </summary>
+    public static SkillEffectCreator Fight(float speedRate, out Transform[] enemies, out Transform[] mine)
+    {
+        GameObject fight = new GameObject("Fight");
+        SkillEffectCreator creator = fight.AddComponent<SkillEffectCreator>();
+        creator.FightQueue = fight.AddComponent<FightQueueScript>();
+        creator.FightQueue.speedRate = speedRate;
+        enemies = Host.Many<Transform>(Host.Go("Enemies", fight), "Slot", 6);
+        mine = Host.Many<Transform>(Host.Go("Mine", fight), "Slot", 6);
+        for (int i = 0; i < 6; i++)
+        {
+            enemies[i].localPosition = new Vector3(i, 0, 0);
+            mine[i].localPosition = new Vector3(i, 1, 0);
+        }
+        return creator;
     }
 
     public static void Register()
@@ -66,11 +90,7 @@ static class Screens
             Host.Button(root, root, "OnSpurt", 1);
             Host.Button(root, root, "OnSpurt", 2);
         });
-        StrategyInfoScript page = Host.Prefab<StrategyInfoScript>("Prefabs/StrategyPage", (si, root) =>
-        {
-            si.labelName = Host.Add<UILabel>(root, "Name");
-            si.labelLevel = Host.Add<UILabel>(root, "Level");
-        });
+        StrategyInfoScript page = Host.Prefab<StrategyInfoScript>("Prefabs/StrategyPage", StrategyLabels);
         Host.Prefab<NormalLevelView>("Prefabs/Scenes/NormalLevel", (screen, root) =>
         {
             Frame(root);
