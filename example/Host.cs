@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Does the Unity editor's part for a host: builds the objects of prefabs, runs frames, clicks.
+/// Does the Unity editor's part for a host: builds objects, runs frames, clicks.
 /// </summary>
 public static class Host
 {
@@ -29,28 +29,6 @@ public static class Host
             items[i] = Add<T>(parent, name + i);
         }
         return items;
-    }
-
-    /// <summary>
-    /// Builds a prefab with its root inactive, as an asset, and registers it under the path.
-    /// </summary>
-    public static T Prefab<T>(string path, Action<T, GameObject> build) where T : Component
-    {
-        GameObject root = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
-        root.SetActive(false);
-        T main = root.AddComponent<T>();
-        build(main, root);
-        Engine.Register(path, root);
-        return main;
-    }
-
-    public static UIButtonEventScript Button(GameObject parent, GameObject receiver, string functionName, int key)
-    {
-        UIButtonEventScript button = Add<UIButtonEventScript>(parent, functionName + key);
-        button.receiver = receiver;
-        button.functionName = functionName;
-        button.key = key;
-        return button;
     }
 
     public static void Click(Component c)

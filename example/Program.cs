@@ -39,7 +39,6 @@ public class Example
             server.Answer(RequestFactory.TOP, 184, top);
             server.Answer(RequestFactory.TOP, 183, players);
 
-            Ranking.Register();
             GameObject uiRoot = new GameObject("UI Root");
             GameObject boot = new GameObject("Start");
             boot.SetActive(false);

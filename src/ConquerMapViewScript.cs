@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// The conquer map (scene 50110), which shows the world-collect warnings.
+/// The conquer map (scene 50110): the world map, which also shows the world-collect warnings.
 /// </summary>
-public class ConquerMapViewScript : SceneViewer
+public class ConquerMapViewScript : MapScene
 {
     public List<string> HelpTips { get; } = new List<string>();
 

@@ -1,4 +1,5 @@
 using System;
+using com.think.data.skill;
 using com.think.io;
 using UnityEngine;
 using Xunit;
@@ -34,6 +35,25 @@ public abstract class GameTest : IDisposable
         RequestWrapper rw = server.WaitForRequest(type, 5000);
         Assert.NotNull(rw);
         return rw;
+    }
+
+    /// <summary>
+    /// A fight, an engine scene: the effect creator on its queue, and six slots on each side, slot i at x = i.
+    /// </summary>
+    protected static SkillEffectCreator Fight(float speedRate, out Transform[] enemies, out Transform[] mine)
+    {
+        GameObject fight = new GameObject("Fight");
+        SkillEffectCreator creator = fight.AddComponent<SkillEffectCreator>();
+        creator.FightQueue = fight.AddComponent<FightQueueScript>();
+        creator.FightQueue.speedRate = speedRate;
+        enemies = Host.Many<Transform>(Host.Go("Enemies", fight), "Slot", 6);
+        mine = Host.Many<Transform>(Host.Go("Mine", fight), "Slot", 6);
+        for (int i = 0; i < 6; i++)
+        {
+            enemies[i].localPosition = new Vector3(i, 0, 0);
+            mine[i].localPosition = new Vector3(i, 1, 0);
+        }
+        return creator;
     }
 
     public void Dispose()

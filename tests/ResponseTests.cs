@@ -15,7 +15,6 @@ public class ResponseTests : GameTest
 {
     public ResponseTests()
     {
-        Screens.Register();
         Boot();
     }
 
@@ -165,6 +164,19 @@ public class ResponseTests : GameTest
         GeneralStarUpgradeViewer upgrade = SceneManager.Instance.loadScene<GeneralStarUpgradeViewer>(60602);
         server.Push(195, bag);
         Assert.True(Host.FramesUntil(() => upgrade.starPackage.gridStar.transform.children.Count == 1, 5000));
+    }
+
+    [Fact]
+    public void BossFightOpensFromItsPrefabWhenItsDataArrives()
+    {
+        server.Push(79, new BossFightMenuResponse());
+        BossFightResponse fight = new BossFightResponse();
+        fight.Boss_hp = 900;
+        server.Push(80, fight);
+        Assert.True(Host.FramesUntil(() => SceneManager.Instance.getSceneViewer(50112) != null, 5000));
+        BossFightViewScript screen = SceneManager.Instance.getSceneViewer<BossFightViewScript>(50112);
+        Assert.True(Host.FramesUntil(() => screen.bossViewInfo.Hp == 900, 5000));
+        Assert.Equal(900, screen.bossFightInfo.Response.Boss_hp);
     }
 
     [Fact]

@@ -12,18 +12,9 @@ using Xunit;
 /// </summary>
 public class RulesTests : GameTest
 {
-    public RulesTests()
-    {
-        Screens.Register();
-    }
-
     static FrameWorkViewScript Frame()
     {
-        GameObject screen = new GameObject("Screen");
-        screen.SetActive(false);
-        FrameWorkViewScript frame = Screens.Frame(screen);
-        screen.SetActive(true);
-        return frame;
+        return SceneManager.Instance.loadScene(60006).GetComponentInChildren<FrameWorkViewScript>();
     }
 
     [Fact]
@@ -204,7 +195,7 @@ public class RulesTests : GameTest
     public void SkillEffectKeepPicksWhereItLands()
     {
         Transform[] enemies, mine;
-        SkillEffectCreator creator = Screens.Fight(1f, out enemies, out mine);
+        SkillEffectCreator creator = Fight(1f, out enemies, out mine);
         GameObject fight = creator.gameObject;
         FightSoliderScript target = Host.Add<FightSoliderScript>(Host.Go("Line", fight), "Target");
         FightSoliderScript other = Host.Add<FightSoliderScript>(fight, "Other");

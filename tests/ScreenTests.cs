@@ -12,11 +12,6 @@ using Xunit;
 /// </summary>
 public class ScreenTests : GameTest
 {
-    public ScreenTests()
-    {
-        Screens.Register();
-    }
-
     public static PlayerStrategyResponse Strategy(int id, int type, string name)
     {
         PlayerStrategyResponse ps = new PlayerStrategyResponse();
@@ -320,7 +315,7 @@ public class ScreenTests : GameTest
     public void SkillEffectLandsOnItsSlotAtTheQueuesSpeed()
     {
         Transform[] enemies, mine;
-        SkillEffectCreator creator = Screens.Fight(2f, out enemies, out mine);
+        SkillEffectCreator creator = Fight(2f, out enemies, out mine);
         FightSoliderScript attacker = Host.Add<FightSoliderScript>(creator.gameObject, "Attacker");
         FightSoliderScript target = Host.Add<FightSoliderScript>(creator.gameObject, "Target");
         target.isEnemy = true;

@@ -193,7 +193,8 @@ namespace UnityEngine
             string dir = Path.GetDirectoryName(full), stem = Path.GetFileName(full);
             if (Directory.Exists(dir))
                 foreach (var f in Directory.GetFiles(dir))
-                    if (Path.GetFileNameWithoutExtension(f) == stem) return new TextAsset { name = stem, text = File.ReadAllText(f) };
+                    if (Path.GetFileNameWithoutExtension(f) == stem)
+                        return f.EndsWith(".prefab") ? Prefab.Load(path, f) : new TextAsset { name = stem, text = File.ReadAllText(f) };
             return null;
         }
     }
