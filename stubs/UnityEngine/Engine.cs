@@ -8,7 +8,7 @@ using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
-    // Host API: does the Unity editor's/player's part (prefab registration, frames, reset).
+    // Host API: does the Unity player's part (frames, reset).
     public static class Engine
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
@@ -17,7 +17,8 @@ namespace UnityEngine
         internal static readonly Dictionary<string, GameObject> assets = new Dictionary<string, GameObject>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
-        public static void Register(string path, GameObject prefab)
+        // Keeps a loaded prefab under its path as an inactive asset, which Instantiate clones.
+        internal static void Register(string path, GameObject prefab)
         {
             assets[path] = prefab;
             foreach (var g in Tree(prefab))
