@@ -68,11 +68,11 @@ public class SkillEffectCreator : MonoBehaviour
 					aimTrans = target.isEnemy ? mTransEnemy [tc] : mTransMe [tc];
 					break;
 				case 5:// aoe效果
-						for (int i=0;i<harmTargets.Length;i++)
+						for (int i=0;harmTargets!=null&&i<harmTargets.Length;i++)
 						{
-							// Skips the harmed target already held at index 0 so its effect is not
-							// spawned twice.
-							if(harmTargets[i].transform.Equals(aimTrans)){
+							// Skips empty entries and the harmed target already held at index 0 so
+							// its effect is not spawned twice.
+							if(harmTargets[i]==null||harmTargets[i].transform.Equals(aimTrans)){
 								continue;
 							}
 							aimTransList.Add(harmTargets[i].transform);

@@ -128,6 +128,7 @@ public class StandingWorldScript : SceneViewer
 				{
 					objRankListDetailItem = PrefabComponentManager.instance.GetPrefabComponent(Param.RANK_LIST_DETAIL_ITEM);
 				}
+				ClearRankList();
 				if(rankDetailList==null){
 					rankDetailList=new List<StandingRankDetailItem>();
 				}else

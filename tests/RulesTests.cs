@@ -203,7 +203,7 @@ public class RulesTests : GameTest
         target.GroupIndex = 5;
         target.transform.localPosition = new Vector3(9, 9, 0);
         other.transform.localPosition = new Vector3(7, 7, 0);
-        FightSoliderScript[] harmed = { target, other };
+        FightSoliderScript[] harmed = { target, other, null };
         FightActionResponse action = new FightActionResponse();
         foreach ((int skill, Vector3 at) in new[] { (302, new Vector3(4, 0, 0)), (303, new Vector3(2, 0, 0)), (304, new Vector3(7, 7, 0)) })
         {
@@ -212,6 +212,7 @@ public class RulesTests : GameTest
         }
         Assert.Equal(0.4f, other.hitTime);
         Assert.Equal(0.3f, fight.GetComponentsInChildren<SM_destroyThisTimedC>()[0].skillTime);
+        Assert.Equal(target.transform.localPosition, creator.CreateSK(action, null, target, null, enemies, mine).transform.localPosition);
 
         target.isEnemy = false;
         action.SkillID = 301;

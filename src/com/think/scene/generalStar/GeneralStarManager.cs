@@ -198,7 +198,8 @@ namespace com.think.scene.generalStar
                 JsonData jd = JsonMapper.ToObject(text);
                 JsonData charmData = jd[Tag.Charm];
                 // A missing key or non-numeric value throws with isLoad still false. The next call
-                // parses from the start, and charms already added stay in the list.
+                // parses from the start into an emptied list.
+                charms.Clear();
                 for (int i = 0, imax = charmData.Count; i < imax; i++)
                 {
                     JsonData data = charmData[i];
