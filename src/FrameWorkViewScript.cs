@@ -92,7 +92,7 @@ public class FrameWorkViewScript : ComponentViewer, PlayerPropertyUpdater {
         }
 
         // The listed scene ids get one revert sprite name, and every other scene gets the other.
-        switch((int)sceneId)
+        switch(sceneId)
         {
             case 60003:
             case 60004:

@@ -16,11 +16,11 @@ public class GeneralStarAutoSynthesisViewer : MonoBehaviour {
     {
         switch (keyEvent)
         {
-            case 0+1:
-            case 1+1:
-            case 2+1:
-            case 3+1:
-            case 4+1:
+            case 1:
+            case 2:
+            case 3:
+            case 4:
+            case 5:
                 int index = keyEvent - 1;
                 AutoSynthesis[index] = !AutoSynthesis[index];
                 spriteSynthesisSelection[index].spriteName = AutoSynthesis[index] ? "10116" : "10115";

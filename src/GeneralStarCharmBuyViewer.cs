@@ -48,7 +48,7 @@ public class GeneralStarCharmBuyViewer : SceneViewer {
                             Utils.SetActive(labelBuyNum[j].gameObject.transform.parent.gameObject,true);
                             // Integer math, discount in percent: 10 × 50 × 90 / 100 = 450, and
                             // fractions are cut off.
-                            labelCharmPrice[j].text = item.CharmBuyNum[j] * item.CharmPrice * (item.CharmBuyDiscount[j]) / 100 + unitPrice;
+                            labelCharmPrice[j].text = item.CharmBuyNum[j] * item.CharmPrice * item.CharmBuyDiscount[j] / 100 + unitPrice;
                         }
                         break;
                     }

@@ -43,7 +43,7 @@ public class ResponseParser : MonoBehaviour
             if (rw.responseType != 1)
             {
                 byte key = (byte)RollType.Packet;
-                bool isUnLock = com.think.data.cache.lockscene.LockSceneManager.instance.isUnlock((int)rw.responseType, key);
+                bool isUnLock = com.think.data.cache.lockscene.LockSceneManager.instance.isUnlock(rw.responseType, key);
 
                 if (isUnLock)
                 {
@@ -185,7 +185,7 @@ public class ResponseParser : MonoBehaviour
 						    SceneManager.Instance.defaultSceneId = 50126;
 					    }
                         
-                        SceneManager.Instance.AddLockScene(SceneManager.Instance.defaultSceneId,(byte)0,GameCache.IsInGame && GameInfo.instance.SdkType == 1133);
+                        SceneManager.Instance.AddLockScene(SceneManager.Instance.defaultSceneId,0,GameCache.IsInGame && GameInfo.instance.SdkType == 1133);
 
                         if (GameInfo.instance.StaticsticsInGame)
                         {
@@ -418,7 +418,7 @@ public class ResponseParser : MonoBehaviour
 				    break;
 			    case 37:
 				    UpdatePlayerAttributeResponse uparr = (UpdatePlayerAttributeResponse) rw.response;
-                    com.think.data.cache.player.PlayerManager.instance.UpdateAttribute((int)uparr.Attribute_id, uparr.Attribute_value, uparr.Attribute_value_long, uparr.Attribute_str);
+                    com.think.data.cache.player.PlayerManager.instance.UpdateAttribute(uparr.Attribute_id, uparr.Attribute_value, uparr.Attribute_value_long, uparr.Attribute_str);
 				    break;
 			    case 38:
 				    UpdatePLayerAttributeListResponse upal = (UpdatePLayerAttributeListResponse) rw.response;
@@ -2540,7 +2540,7 @@ public class ResponseParser : MonoBehaviour
 				    if(cfvs1 == null)
 				    {
 					    GameCache.FightMapResponse = cfmr;
-					    SceneManager.Instance.AddLockScene(50130, (byte)0);
+					    SceneManager.Instance.AddLockScene(50130, 0);
 				    }
 				    else
 				    {

@@ -51,8 +51,7 @@ public class SkillEffectCreator : MonoBehaviour
 			switch (keep)
 				{
 				case 1:
-					Transform[] mTransMe2 = target.isEnemy ? mTransEnemy : mTransMe;
-					aimTrans = mTransMe2 [4];
+					aimTrans = target.isEnemy ? mTransEnemy [4] : mTransMe [4];
 					break;
 				case 2:
 					aimTrans = target.transform;

@@ -143,7 +143,7 @@ public class StandingWorldScript : SceneViewer
 					
 					// Rows of type 16 have their collider off, so clicking them opens no player
 					// viewer.
-					sie.gameObject.collider.enabled= response.Type==16?false:true;
+					sie.gameObject.collider.enabled= response.Type!=16;
 					
 					rankDetailList.Add(sie);
 					// Top_id 1 to 3 are tinted, e.g. Top_id 1 uses rankColors[0].

@@ -147,7 +147,7 @@ public class StrategyViewScript : SceneViewer, PlayerPropertyUpdater
         {
             // Strategy_type indexes both names and the labels, so it must be below 4 and below the
             // label count. Index 4 of names is the empty placeholder.
-            labelStrategyTypeName[(int)ps.Strategy_type].text = names[(int)ps.Strategy_type];
+            labelStrategyTypeName[ps.Strategy_type].text = names[ps.Strategy_type];
 			if (ps.Strategy_type == StrategyType && s < stragtes.Length){
                 Utils.SetActive(stragtes[s].gameObject, true);
 				
@@ -258,7 +258,7 @@ public class StrategyViewScript : SceneViewer, PlayerPropertyUpdater
             SceneManager.AddTips("军令不足，无法兑换");
             return;
         }
-        TechniqueBuyViewScript viewer = global::SceneManager.Instance.loadScene<TechniqueBuyViewScript>(60051);
+        TechniqueBuyViewScript viewer = SceneManager.Instance.loadScene<TechniqueBuyViewScript>(60051);
         viewer.ButType = (byte)(2 + index);
     }
 
