@@ -31,7 +31,7 @@ public class GeneralStarPackage : MonoBehaviour {
             {
                 starItems = new List<GeneralStarItem>();
             }else{
-                clerrList();
+                clearList();
             }
             List<StarBagResponse> items = value;
 
@@ -122,7 +122,7 @@ public class GeneralStarPackage : MonoBehaviour {
         return item;
     }
 
-    void clerrList()
+    void clearList()
     {
         if (starItems != null)
         {

@@ -13,7 +13,7 @@ public class StandingItem : MonoBehaviour
 	
 	/// <summary>
 	/// MParnt must be assigned before this setter, which makes the checkbox a radio button under
-	/// the parent view and routes clicks to SceleRankItem.
+	/// the parent view and routes clicks to SelectRankItem.
 	/// </summary>
 	public TopTypeResponse Response
 	{
@@ -27,15 +27,15 @@ public class StandingItem : MonoBehaviour
 			labelRankName.text = response.Type_name;
 			checkBox.radioButtonRoot = MParnt.gameObject.transform;
 			checkBox.eventReceiver = gameObject;
-			checkBox.functionName = "SceleRankItem";
+			checkBox.functionName = "SelectRankItem";
 		}
 	}
 	
 	/// <summary>
 	/// Asks the parent to switch rank and allows it to send a request.
 	/// </summary>
-	private void SceleRankItem(){
-		MParnt.ScelecRank(response,false,true);
+	private void SelectRankItem(){
+		MParnt.SelectRank(response,false,true);
 	}
 
 }

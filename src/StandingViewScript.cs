@@ -58,7 +58,7 @@ public class StandingViewScript : SceneViewer
 			
 			ClearRankList();
 			
-			ClearRankDetailLiat();
+			ClearRankDetailList();
 			
 			if (response.__isset.top)
 			{
@@ -97,7 +97,7 @@ public class StandingViewScript : SceneViewer
 			
 			TopTypeResponse response=value;
 			
-			ScelecRank(response,response.Type==rankType,false);
+			SelectRank(response,response.Type==rankType,false);
 			
 			if(rankList!=null){
 				foreach(StandingItem si in rankList){
@@ -127,7 +127,7 @@ public class StandingViewScript : SceneViewer
 		}
 	}
 	
-	private void ClearRankDetailLiat()
+	private void ClearRankDetailList()
 	{
 		if(rankDetailList!=null){
 			foreach(StandingRankDetailItem si in rankDetailList){
@@ -142,7 +142,7 @@ public class StandingViewScript : SceneViewer
 	/// Acts only on a type change or when forced. With no cached players a request goes out only if
 	/// isSend is set, so a reply that carries no list sends nothing again.
 	/// </summary>
-	internal void ScelecRank (TopTypeResponse response,bool isCurrent,bool isSend)
+	internal void SelectRank (TopTypeResponse response,bool isCurrent,bool isSend)
     {
 		if(this.rankType!=response.Type||isCurrent){
 			this.rankType=response.Type;
@@ -162,7 +162,7 @@ public class StandingViewScript : SceneViewer
 					rankDetailList=new List<StandingRankDetailItem>();
 				}else
 				{
-					ClearRankDetailLiat();
+					ClearRankDetailList();
 				}
 				foreach (TopPlayerResponse response2 in response.Top)
                 {

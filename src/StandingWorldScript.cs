@@ -59,7 +59,7 @@ public class StandingWorldScript : SceneViewer
 			
 			ClearRankList();
 			
-			ClearRankDetailLiat();
+			ClearRankDetailList();
 			
 			if (list.Count>0)
 			{
@@ -97,7 +97,7 @@ public class StandingWorldScript : SceneViewer
 		}
 	}
 	
-	private void ClearRankDetailLiat()
+	private void ClearRankDetailList()
 	{
 		if(rankDetailList!=null){
 			foreach(StandingRankDetailItem si in rankDetailList){
@@ -109,10 +109,10 @@ public class StandingWorldScript : SceneViewer
 	
 	
 	/// <summary>
-	/// Follows the same switching rule as StandingViewScript.ScelecRank. The panel reset and column
+	/// Follows the same switching rule as StandingViewScript.SelectRank. The panel reset and column
 	/// header update run on every call, even when nothing changed.
 	/// </summary>
-	internal void ScelecRank (TopTypeResponse response,bool isCurrent,bool isSend)
+	internal void SelectRank (TopTypeResponse response,bool isCurrent,bool isSend)
     {
 		if(this.rankType!=response.Type||isCurrent){
 			this.rankType=response.Type;
@@ -133,7 +133,7 @@ public class StandingWorldScript : SceneViewer
 					rankDetailList=new List<StandingRankDetailItem>();
 				}else
 				{
-					ClearRankDetailLiat();
+					ClearRankDetailList();
 				}
 				foreach (TopPlayerResponse response2 in response.Top)
                 {
