@@ -43,7 +43,7 @@ public class FrameWorkViewScript : ComponentViewer, PlayerPropertyUpdater {
 	{		
 		// Every tab starts hidden. Only tabs later filled through NavipaneItems are shown, so
 		// unused slots stay invisible.
-		hideNotify();
+		hideNavipanes();
 		
 		if (labelFight_CapaCity != null)
 		{
@@ -138,7 +138,7 @@ public class FrameWorkViewScript : ComponentViewer, PlayerPropertyUpdater {
 	{
 		set 
 		{
-            hideNotify();
+            hideNavipanes();
 
             // Marks the next OnSwitch as coming from building the tabs. The check call below sends
             // that message for a selected item.
@@ -146,7 +146,7 @@ public class FrameWorkViewScript : ComponentViewer, PlayerPropertyUpdater {
 			List<NaviPaneItem> items = value;
 		    bool ischeck = false;
 			// Needs at least items.Count entries in navipanes. Tabs past the list stay hidden by
-			// hideNotify above.
+			// hideNavipanes above.
 			for (int i = 0, imax = items.Count; i < imax; i++)
 			{
 				NavipaneItem item = navipanes[i];
@@ -189,7 +189,7 @@ public class FrameWorkViewScript : ComponentViewer, PlayerPropertyUpdater {
 		}
 	}
 
-    void hideNotify()
+    void hideNavipanes()
     {
         if (navipanes != null)
         {

@@ -27,24 +27,24 @@ public class GeneralStarDetailViewer : SceneViewer {
             {
                 // A new overlay copy of spriteIcon is made each time a response is set. It takes
                 // the icon's position and a fixed 28 × 71 scale.
-                UISprite dync_spSprite = Utils.getInst(spriteIcon.transform.parent.gameObject, spriteIcon.gameObject).GetComponent<UISprite>();
-                dync_spSprite.spriteName = starIcons2[iconId];
-                dync_spSprite.transform.localPosition = spriteIcon.transform.localPosition;
-                dync_spSprite.transform.localScale = new Vector3(28, 71, 1);
+                UISprite overlaySprite = Utils.getInst(spriteIcon.transform.parent.gameObject, spriteIcon.gameObject).GetComponent<UISprite>();
+                overlaySprite.spriteName = starIcons2[iconId];
+                overlaySprite.transform.localPosition = spriteIcon.transform.localPosition;
+                overlaySprite.transform.localScale = new Vector3(28, 71, 1);
             }
             if (item.AttributeMap != null)
             {
-                StringBuilder sb_s = new StringBuilder();
+                StringBuilder sb = new StringBuilder();
                 string seg1 = "：";
                 string seg2 = "\n";
 
                 foreach (var key in item.AttributeMap.Keys)
                 {
-                    sb_s.Append(GameCache.PropertiesNameMapping[key]).Append(seg1).Append(item.AttributeMap[key]).Append(seg2);
+                    sb.Append(GameCache.PropertiesNameMapping[key]).Append(seg1).Append(item.AttributeMap[key]).Append(seg2);
                 }
                 // Cuts the trailing newline. Max keeps an empty map at length 0 instead of -1.
-                int len = Math.Max(sb_s.ToString().Length - 1, 0);
-                labelAttribute.text = sb_s.ToString().Substring(0, len);
+                int len = Math.Max(sb.ToString().Length - 1, 0);
+                labelAttribute.text = sb.ToString().Substring(0, len);
             }
         }
     }

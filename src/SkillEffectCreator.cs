@@ -105,10 +105,10 @@ public class SkillEffectCreator : MonoBehaviour
 				}
 				
 				if(harmTargets!=null){
-					foreach (FightSoliderScript target3 in harmTargets)
+					foreach (FightSoliderScript harmTarget in harmTargets)
 					{
-						if(target3!=null){
-							target3.beginTargetSkill(destroyTime);
+						if(harmTarget!=null){
+							harmTarget.beginTargetSkill(destroyTime);
 						}
 					}
 				}

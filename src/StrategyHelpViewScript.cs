@@ -21,12 +21,12 @@ public class StrategyHelpViewScript : SceneViewer
     public UIDraggablePanel mDragPanel2;
 
     /// <summary>
-    /// Set while the view is alive, so Exit is true only then.
+    /// Set while the view is alive, so Exists is true only then.
     /// </summary>
     public static StrategyHelpViewScript Instance = null;
 
     
-    public static bool Exit
+    public static bool Exists
     {
         get
         {

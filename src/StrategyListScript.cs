@@ -31,7 +31,7 @@ public class StrategyListScript : ComponentViewer, PlayerPropertyUpdater
     private byte currentStrategyIndex = 0;
     private bool isInit = true;
 
-    private bool isAddNewJ;
+    private bool isAddNewStrategy;
 
     /// <summary>
     /// 当前实例化的兵法集合(引用预制集合)
@@ -62,9 +62,9 @@ public class StrategyListScript : ComponentViewer, PlayerPropertyUpdater
     /// </summary>
     public void OnReset()
     {
-        if (isAddNewJ)
+        if (isAddNewStrategy)
         {
-            isAddNewJ = false;
+            isAddNewStrategy = false;
             notifStragegyLight.SetState((byte)FunctionStatus.New, 10f);
         }
     }
@@ -120,7 +120,7 @@ public class StrategyListScript : ComponentViewer, PlayerPropertyUpdater
             {
                 AddStrategy(value);
                 gridStragegy.Reposition();
-                isAddNewJ = true;
+                isAddNewStrategy = true;
             }
         }
     }

@@ -259,7 +259,7 @@ public class StrategyViewScript : SceneViewer, PlayerPropertyUpdater
             return;
         }
         TechniqueBuyViewScript viewer = SceneManager.Instance.loadScene<TechniqueBuyViewScript>(60051);
-        viewer.ButType = (byte)(2 + index);
+        viewer.BuyType = (byte)(2 + index);
     }
 
     internal void UpdateStrategy()

@@ -21,15 +21,15 @@ public class TechniqueBuyViewScript : SceneViewer
     /// <summary>
     /// 玩家拥有的货币信息
     /// </summary>
-    private float playerHB;
+    private float playerBalance;
 
     /// <summary>
     /// Placeholders in the info templates: % is the amount paid, &amp; the amount received, @ the
     /// target name.
     /// </summary>
-    private string MONEY = "%";
+    private string PAID = "%";
 
-    private string FOOD = "&";
+    private string RECEIVED = "&";
 
     private string TARGETN = "@";
 
@@ -55,7 +55,7 @@ public class TechniqueBuyViewScript : SceneViewer
     /// slider at 100 and leaves Ratio and Target to the caller, who must set Target after this so
     /// the title is written.
     /// </summary>
-    public byte ButType
+    public byte BuyType
     {
         get { return buyType; }
         set
@@ -64,19 +64,19 @@ public class TechniqueBuyViewScript : SceneViewer
 
             if (buyType == 3)
             {
-                playerHB = System.Convert.ToInt32(PlayerManager.instance.GetProperty(Property.gold));
+                playerBalance = System.Convert.ToInt32(PlayerManager.instance.GetProperty(Property.gold));
                 Ratio = GameCache.playerStrategy.Gold_ratio;
                 Target = "知识";
             }
             else if (buyType == 4)
             {
-                playerHB = System.Convert.ToInt32(PlayerManager.instance.GetProperty(Property.token));
+                playerBalance = System.Convert.ToInt32(PlayerManager.instance.GetProperty(Property.token));
                 Ratio = GameCache.playerStrategy.Token_ratio;
                 Target = "知识";
             }
             else if (buyType == 5)
             {
-                playerHB = 100f;
+                playerBalance = 100f;
             }
         }
     }
@@ -100,21 +100,20 @@ public class TechniqueBuyViewScript : SceneViewer
     /// </summary>
     private void OnSliderChangeBuy(float mStepValue)
     {
-        int temp = (int)(playerHB * mStepValue);
-        techniqueNum = temp;
+        techniqueNum = (int)(playerBalance * mStepValue);
         if (buyType == 3 || buyType == 4)
         { 
-            labelInfo.text = replace(info, temp, (temp * Ratio),Target);
+            labelInfo.text = replace(info, techniqueNum, techniqueNum * Ratio,Target);
         }
         else if (buyType == 5)
         {
-            labelInfo.text = replace(info2, (temp * Ratio), temp, Target);
+            labelInfo.text = replace(info2, techniqueNum * Ratio, techniqueNum, Target);
         }
     }
-    private string replace(string templete,int token,int money,string target) {
-        string result = templete;
-        result = result.Replace(MONEY, System.Convert.ToString(token));
-        result = result.Replace(FOOD, System.Convert.ToString(money));
+    private string replace(string template,int paid,int received,string target) {
+        string result = template;
+        result = result.Replace(PAID, System.Convert.ToString(paid));
+        result = result.Replace(RECEIVED, System.Convert.ToString(received));
         result = result.Replace(TARGETN, target);
         return result;
     }
@@ -124,11 +123,11 @@ public class TechniqueBuyViewScript : SceneViewer
     {
         if (buyType == 3 || buyType == 4)
         {
-            RequestFactory.SendPlayerStrategyRequest( ButType, 0, techniqueNum);
+            RequestFactory.SendPlayerStrategyRequest( BuyType, 0, techniqueNum);
         }
         else if (buyType == 5) {
 		
-			// With playerHB at 100, the count always fits in a byte.
+			// With playerBalance at 100, the count always fits in a byte.
 			RequestFactory.SendStoreRequest((sbyte)StoreRequest.PraticeTechnique, InstanceID, (byte)techniqueNum);
 		}
         OnBack();

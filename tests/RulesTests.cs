@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// The rules and branches the jobs rest on, related cases grouped.
+/// The rules and branches the screens rest on, related cases grouped.
 /// </summary>
 public class RulesTests : GameTest
 {
@@ -171,7 +171,7 @@ public class RulesTests : GameTest
         Assert.Equal("军令不足，无法兑换", SceneManager.tips.Last());
         Assert.Null(SceneManager.Instance.getSceneViewer(60051));
         screen.SendMessage("OnSpurt", 1);
-        Assert.Equal(3, SceneManager.Instance.getSceneViewer<TechniqueBuyViewScript>(60051).ButType);
+        Assert.Equal(3, SceneManager.Instance.getSceneViewer<TechniqueBuyViewScript>(60051).BuyType);
     }
 
     [Fact]
@@ -180,10 +180,10 @@ public class RulesTests : GameTest
         GameCache.playerStrategy = ScreenTests.Strategies(0);
         PlayerManager.instance.SetProperty(Property.token, 10);
         TechniqueBuyViewScript screen = SceneManager.Instance.loadScene<TechniqueBuyViewScript>(60051);
-        screen.ButType = 4;
+        screen.BuyType = 4;
         screen.slider.sliderValue = 0.35f;
         Assert.Equal("花费[e2e2e2]3[-]军令，购买[71c800]6[-]知识", screen.labelInfo.text);
-        screen.ButType = 5;
+        screen.BuyType = 5;
         screen.Ratio = 3;
         screen.Target = "兵书";
         Assert.Equal("兵书兑换", screen.labelTitle.text);
@@ -222,12 +222,12 @@ public class RulesTests : GameTest
     [Fact]
     public void HelpExitsWithItsView()
     {
-        Assert.False(StrategyHelpViewScript.Exit);
+        Assert.False(StrategyHelpViewScript.Exists);
         SceneManager.Instance.loadScene(60053);
         Host.Frames(1);
-        Assert.True(StrategyHelpViewScript.Exit);
+        Assert.True(StrategyHelpViewScript.Exists);
         SceneManager.Instance.RemoveScene(60053);
         Host.Frames(1);
-        Assert.False(StrategyHelpViewScript.Exit);
+        Assert.False(StrategyHelpViewScript.Exists);
     }
 }

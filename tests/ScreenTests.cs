@@ -8,7 +8,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job: each screen opened from its prefab through SceneManager and driven as a player.
+/// Each screen opened from its prefab through SceneManager and driven as a player.
 /// </summary>
 public class ScreenTests : GameTest
 {
@@ -223,7 +223,7 @@ public class ScreenTests : GameTest
         Host.Click(Find<UIButtonEventScript>(screen, "OnSpurt1"));
         Assert.Equal("元宝不足，无法兑换", SceneManager.tips.Last());
         Host.Click(Find<UIButtonEventScript>(screen, "OnSpurt2"));
-        Assert.Equal(4, SceneManager.Instance.getSceneViewer<TechniqueBuyViewScript>(60051).ButType);
+        Assert.Equal(4, SceneManager.Instance.getSceneViewer<TechniqueBuyViewScript>(60051).BuyType);
     }
 
     [Fact]
@@ -283,7 +283,7 @@ public class ScreenTests : GameTest
         Host.Click(Find<UIButtonEventScript>(strategy, "OnHelp0"));
         StrategyHelpViewScript screen = SceneManager.Instance.getSceneViewer<StrategyHelpViewScript>(60053);
         Host.Frames(1);
-        Assert.True(StrategyHelpViewScript.Exit);
+        Assert.True(StrategyHelpViewScript.Exists);
         StrategyItem[] topics = screen.mGrid.GetComponentsInChildren<StrategyItem>();
         Assert.Equal(new[] { "军策", "知识" }, topics.Select(t => t.labelTitle.text));
 
@@ -302,7 +302,7 @@ public class ScreenTests : GameTest
         GameCache.playerStrategy = Strategies(0);
         PlayerManager.instance.SetProperty(Property.gold, 40);
         TechniqueBuyViewScript screen = SceneManager.Instance.loadScene<TechniqueBuyViewScript>(60051);
-        screen.ButType = 3;
+        screen.BuyType = 3;
         screen.slider.sliderValue = 0.5f;
         Assert.Equal("花费[e2e2e2]20[-]军令，购买[71c800]60[-]知识", screen.labelInfo.text);
         Host.Click(Find<UIButtonEventScript>(screen, "OnBuy0"));
