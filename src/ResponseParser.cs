@@ -278,9 +278,9 @@ public class ResponseParser : MonoBehaviour
 
 				    break;
 			    case 27:
-				    WarningResponse waring = (WarningResponse) rw.response;
+				    WarningResponse warning = (WarningResponse) rw.response;
 				
-				    if(waring.Type == (byte)NotifyType.WORLD_COLLECT)
+				    if(warning.Type == (byte)NotifyType.WORLD_COLLECT)
                     {
                         ConquerMapViewScript cms =
                             SceneManager.Instance.getSceneViewer<ConquerMapViewScript>(50110);
@@ -292,40 +292,40 @@ public class ResponseParser : MonoBehaviour
 
                             if (dvs == null)
                             {
-                                HelpMMScript.listTips.Add(waring.WarningContent);
+                                HelpMMScript.listTips.Add(warning.WarningContent);
                             }
                             else
                             {
-                                dvs.AddHelpMM(waring.WarningContent);
+                                dvs.AddHelpMM(warning.WarningContent);
                             }
                         }
                         else
                         {
-                            cms.AddHelpMM(waring.WarningContent);
+                            cms.AddHelpMM(warning.WarningContent);
                         }
 				    }
-                    else if (waring.Type == (byte)WarningType.WarningType_ShowSendGift)
+                    else if (warning.Type == (byte)WarningType.WarningType_ShowSendGift)
                     {
                         OhYeahView ohYeahView = SceneManager.Instance.loadScene<OhYeahView>(60502);
                         if(ohYeahView != null)
                         {
                             ohYeahView.RewardName = string.Empty;
-                            ohYeahView.RewardDesc = waring.WarningContent;
+                            ohYeahView.RewardDesc = warning.WarningContent;
                         }
                     }
-                    else if (waring.Type == 8)
+                    else if (warning.Type == 8)
                     {
                         GeneralStarSynthesisViewer starSynthesisViewer =
                             SceneManager.Instance.getSceneViewer<GeneralStarSynthesisViewer>(60600);
                         if (starSynthesisViewer != null)
                         {
-                            starSynthesisViewer.synthesisResultInfo.AddSynthesisInfo = waring.WarningContent;
+                            starSynthesisViewer.synthesisResultInfo.AddSynthesisInfo = warning.WarningContent;
                         }
                     }
                     else
                     {
 
-                        DialogManager.instance.Warning = waring;
+                        DialogManager.instance.Warning = warning;
 
                     }
 				    break;
@@ -1569,18 +1569,18 @@ public class ResponseParser : MonoBehaviour
 				
 				    if(GameCache.playerStrategy != null)
 				    {
-					    bool hasStrategy = true;
+					    bool isNewStrategy = true;
 					    for(int i = 0; i < GameCache.playerStrategy.ListStrategy.Count; i++)
 					    {
 						    if(psr1.Strategy_id == GameCache.playerStrategy.ListStrategy[i].Strategy_id)
 						    {
 							    GameCache.playerStrategy.ListStrategy[i] = psr1;
-							    hasStrategy = false;
+							    isNewStrategy = false;
 							    break;
 						    }
 					    }
 					
-					    if(hasStrategy)
+					    if(isNewStrategy)
 					    {
 						    GameCache.playerStrategy.ListStrategy.Add(psr1);
 					    }
