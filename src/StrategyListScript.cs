@@ -207,7 +207,7 @@ public class StrategyListScript : ComponentViewer, PlayerPropertyUpdater
 			{
 				currentStrategyIndex=(byte)pageIndex;
 				GameCache.playerStrategy.Strategy_id=listStrategy[currentStrategyIndex].Response.Strategy_id;
-                RequestFactory.SendPlayerStrategyRequest((sbyte)PlayerStrategyRequest.VIEW, listStrategy[currentStrategyIndex].Response.Strategy_id, 0);
+                RequestFactory.SendPlayerStrategyRequest(PlayerStrategyRequest.VIEW, listStrategy[currentStrategyIndex].Response.Strategy_id, 0);
             }
         }
     }

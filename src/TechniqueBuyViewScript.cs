@@ -128,7 +128,7 @@ public class TechniqueBuyViewScript : SceneViewer
         else if (buyType == 5) {
 		
 			// With playerBalance at 100, the count always fits in a byte.
-			RequestFactory.SendStoreRequest((sbyte)StoreRequest.PraticeTechnique, InstanceID, (byte)techniqueNum);
+			RequestFactory.SendStoreRequest(StoreRequest.PraticeTechnique, InstanceID, (byte)techniqueNum);
 		}
         OnBack();
     }
