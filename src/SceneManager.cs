@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using com.think.data.switchScene;
 using com.think.data.cache.lockscene;
-using com.think.messages;
 
 /// <summary>
 /// Opens screens from their prefabs under the UI root, keeps the open ones by scene id and the
@@ -26,11 +25,6 @@ public class SceneManager
     Dictionary<int, SceneViewer> scenes = new Dictionary<int, SceneViewer>();
 
     List<int> sceneIds = new List<int>();
-
-    /// <summary>
-    /// The fight that GameCache.fightResp held when it was handed over, to be played.
-    /// </summary>
-    public PlayerFightResponse fightToPlay;
 
     public static void AddTips(string text)
     {
@@ -127,11 +121,11 @@ public class SceneManager
     }
 
     /// <summary>
-    /// Takes the fight in GameCache.fightResp as the one to play.
+    /// The fight in GameCache.fightResp is played by the fight scene, an engine scene that this
+    /// project does not hold, so nothing more happens here.
     /// </summary>
     public void processFightResponse()
     {
-        fightToPlay = GameCache.fightResp;
     }
 
     /// <summary>
